@@ -55,7 +55,7 @@ namespace ProFlightYokeSystem
             // If the skin has no embedded resources, the default skin's namespace is used instead.
             if (!(viewInterface.IsValidResource))
             {
-                nameSpace = Namespace + "." + defaultSkinID;;
+                nameSpace = Namespace + "." + defaultSkinID;
             }
             
             viewList.Clear();
